@@ -57,8 +57,7 @@ namespace WelbeVel
 
             //Initialize Logging interface
             LogHandlerFactory logHandlerFactory = new LogHandlerFactory();
-            ILogHandler logger = logHandlerFactory.GetService(WelbeVelManager.Default);
-            LogHandler = logger;
+            LogHandler = logHandlerFactory.GetService(WelbeVelManager.Default);
         }
     }
 }
